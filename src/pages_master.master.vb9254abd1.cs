@@ -41,10 +41,11 @@ namespace ASP {
         /// Page_Load method.
         /// </summary>
         protected void Page_Load(object sender, System.EventArgs e) {
-            // RedirectToLoginPage does not end the response, so the branch lookup below still runs
-            // for anonymous visitors.
+            // RedirectToLoginPage does not end the response, so it is ended here: neither the branch
+            // lookup below nor the page runs for anonymous visitors.
             if ((!this.Page.User.Identity.IsAuthenticated)) {
                 System.Web.Security.FormsAuthentication.RedirectToLoginPage();
+                this.Response.End();
             }
             try {
                 // A missing "branchna" entry reads as null, so ToString throws
